@@ -18,8 +18,8 @@ namespace K2ConfigurationHostsvc
         /// <param name="args"></param>
         protected override void OnStart(string[] args)
         {
-            // Exceptions are swallowed here, so the service still starts even when plugin loading
-            // fails.
+            // Exceptions are passed on, so the service fails to start, and the failure is logged, when
+            // plugin loading fails.
             try
             {
                 pm = Atlas.SoftwareConfiguration.DataServer.Shared.DataPluginManager.GetInstance();
@@ -28,7 +28,7 @@ namespace K2ConfigurationHostsvc
                     pm.LoadPlugins();
                 }                
             }
-            catch (Exception){}
+            catch (Exception){ throw; }
         }
 
         protected override void OnStop()

@@ -21,7 +21,7 @@ namespace Atlas.SoftwareConfiguration.DataServer.Shared
         public void LoadPlugins()
         {
             string folder = Path.Combine(Path.GetDirectoryName(typeof(DataPluginManager).Assembly.Location), "Plugins");
-            foreach (string file in Directory.GetFiles(folder, "*.dll"))
+            foreach (string file in Directory.GetFiles(Directory.CreateDirectory(folder).FullName, "*.dll"))
             {
                 foreach (Type type in Assembly.LoadFrom(file).GetExportedTypes()
                     .Where(t => t.IsClass && !t.IsAbstract && typeof(IDisposable).IsAssignableFrom(t)))

@@ -38,9 +38,9 @@ public class Service1Tests
     }
 
     [Fact]
-    public void OnStartSwallowsAPluginThatCannotBeLoaded()
+    public void OnStartFailsOnAPluginThatCannotBeLoaded()
     {
         File.WriteAllText(Path.Combine(Plugins(), "Bad.dll"), "not an assembly");
-        Call(new Service1(), "OnStart", new object[] { new string[0] });
+        Assert.Throws<TargetInvocationException>(() => Call(new Service1(), "OnStart", new object[] { new string[0] }));
     }
 }
